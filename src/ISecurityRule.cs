@@ -1,0 +1,9 @@
+using System.Xml.Linq;
+
+namespace MEF.DEMO
+{
+    public interface ISecurityRule
+    {
+        bool PassesValidation(XDocument document);
+    }
+}
