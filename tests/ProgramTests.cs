@@ -6,34 +6,32 @@ namespace MEF.DEMO.Tests
 {
     public class ProgramTests
     {
-        private static string Run(string key, string firstName, string dateOfBirth)
+        private const string Message = "<Message><SenderEmail>ann@example.com</SenderEmail><SecreteKey>{0}</SecreteKey>"
+            + "<FirstName>{1}</FirstName><LastName>Lee</LastName><DateOfBirth>{2}</DateOfBirth></Message>";
+
+        private static void Check(string result, string message, params object[] values)
         {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "<Message><SenderEmail>ann@example.com</SenderEmail><SecreteKey>" + key
-                + "</SecreteKey><FirstName>" + firstName + "</FirstName><LastName>Lee</LastName><DateOfBirth>"
-                + dateOfBirth + "</DateOfBirth></Message>");
+            File.WriteAllText(path, string.Format(message, values));
             var output = new StringWriter();
             Console.SetOut(output);
             Program.Main(new[] { path });
-            return output.ToString();
+            Assert.Contains("AutenteficationRule: " + result, output.ToString());
+            Assert.Contains("NameDataRule: " + result, output.ToString());
+            Assert.Contains("BirthDateRule: " + result, output.ToString());
         }
 
         [Fact]
         public void GoodMessagePassesEveryRule()
         {
-            string output = Run("257c57037d384ae37ea27a07e8a01665", "Ann", "1980-05-17");
-            Assert.Contains("AutenteficationRule: True", output);
-            Assert.Contains("NameDataRule: True", output);
-            Assert.Contains("BirthDateRule: True", output);
+            Check("True", Message, "257c57037d384ae37ea27a07e8a01665", "Ann", "1980-05-17");
         }
 
         [Fact]
         public void EachMistakeFailsItsRule()
         {
-            string output = Run("257c57037d384ae37ea27a07e8a01666", "", "no date");
-            Assert.Contains("AutenteficationRule: False", output);
-            Assert.Contains("NameDataRule: False", output);
-            Assert.Contains("BirthDateRule: False", output);
+            Check("False", Message, "257c57037d384ae37ea27a07e8a01666", "", "no date");
+            Check("False", "<Message/>");
         }
     }
 }

@@ -11,7 +11,7 @@ namespace MEF.Rules.DataRules
     {
         public bool IsValid(System.Xml.Linq.XDocument document)
         {
-             string birthDate =document.Descendants("DateOfBirth").FirstOrDefault().Value;
+             string birthDate =document.Descendants("DateOfBirth").FirstOrDefault()?.Value;
              DateTime date;
              DateTime.TryParse(birthDate, out date);
              return date != DateTime.MinValue;

@@ -10,8 +10,8 @@ namespace MEF.Rules.DataRules
     {
         public bool IsValid(System.Xml.Linq.XDocument document)
         {
-           var firstName = document.Descendants("FirstName").FirstOrDefault().Value;
-           var lastName = document.Descendants("LastName").FirstOrDefault().Value;
+           var firstName = document.Descendants("FirstName").FirstOrDefault()?.Value;
+           var lastName = document.Descendants("LastName").FirstOrDefault()?.Value;
            return !String.IsNullOrEmpty(firstName) && !String.IsNullOrEmpty(lastName);
         }
     }

@@ -12,9 +12,9 @@ namespace MEF.Rules.SecurityRules
     {
         public bool PassesValidation(System.Xml.Linq.XDocument document)
          {
-            string email = document.Descendants("SenderEmail").FirstOrDefault().Value;
-            string key = document.Descendants("SecreteKey").FirstOrDefault().Value;
-            System.Security.Cryptography.MD5CryptoServiceProvider md5Hasher = new System.Security.Cryptography.MD5CryptoServiceProvider();
+            string email = document.Descendants("SenderEmail").FirstOrDefault()?.Value ?? "";
+            string key = document.Descendants("SecreteKey").FirstOrDefault()?.Value;
+            using System.Security.Cryptography.MD5CryptoServiceProvider md5Hasher = new System.Security.Cryptography.MD5CryptoServiceProvider();
             byte[] hashedDataBytes;
             var source = Encoding.UTF8.GetBytes(email);
             hashedDataBytes = md5Hasher.ComputeHash(source);
