@@ -18,12 +18,12 @@ namespace MEF.Rules.SecurityRules
             byte[] hashedDataBytes;
             var source = Encoding.UTF8.GetBytes(email);
             hashedDataBytes = md5Hasher.ComputeHash(source);
-            StringBuilder tmp = new StringBuilder();
+            StringBuilder hex = new StringBuilder();
             foreach (byte b in hashedDataBytes)
             {
-                tmp.Append(b.ToString("x2").ToLower());
+                hex.Append(b.ToString("x2").ToLower());
             }
-            string hashed = tmp.ToString();
+            string hashed = hex.ToString();
             return hashed == key;
         }
     }
